@@ -103,9 +103,10 @@ public static class Program
         string said = "";
         foreach(string word in words[false]){
             GameObject go = GameObject.Find(word);
+            Button button = go?.GetComponent<Button>();
             Collider2D other = go?.GetComponent<Collider2D>();
-            if(go?.GetComponent<Button>() != null){
-                go.GetComponent<Button>().onClick();
+            if(button != null){
+                button.onClick();
             }else if(other != null && player.activeSelf){
                 var (message, mine, its) = other.isTrigger
                     ? ("OnTriggerEnter2D", (object)player.GetComponent<Collider2D>(), (object)other)
