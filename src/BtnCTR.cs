@@ -19,6 +19,7 @@ public class BtnCTR : MonoBehaviour
     /// </summary>
     public void PlayBtn()
     {
+        GameManager.savePoint=false;
         SceneManager.LoadScene("Game");
     }
 }

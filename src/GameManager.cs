@@ -30,7 +30,7 @@ public class GameManager : MonoBehaviour
             coinScore=coinScore;
             coinScore2=0;
         }else{
-            coinScore=0;
+            coinScore=coinScore2=0;
         } 
     }
 

@@ -77,9 +77,8 @@ public enum ForceMode2D { Impulse }
 
 public class Rigidbody2D : Component
 {
-    public float mass = 1;
     public Vector2 velocity;
-    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new Vector2(velocity.x + force.x / mass, velocity.y + force.y / mass);
+    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new Vector2(velocity.x + force.x, velocity.y + force.y);
 }
 
 public class Animator : Component

@@ -7,8 +7,6 @@ public class JobTests
 {
     public JobTests()
     {
-        GameManager.savePoint = false;
-        GameManager.coinScore2 = 0;
         Program.Load("Title");
     }
 
@@ -56,7 +54,7 @@ public class JobTests
     [Fact]
     public void DeathAndRestartWithoutCheckpoint()
     {
-        Play("Play", "Cookie1", "Pit");
+        Play("Play", "Cookie1 Cookie4", "Pit");
         Assert.False(Program.player.activeSelf);
         Assert.True(Get("DeadUI").activeSelf);
         Play("Restart", "");
@@ -81,6 +79,9 @@ public class JobTests
         Play("Play", "Cookie1 Cookie2 Cookie4", "SavePoint", "Pit", "Restart", "");
         Assert.Equal(new Vector3(-1.85f, 74.48f, 0), Program.player.transform.position);
         Assert.Equal("Cookie : 2", Score());
+        Program.Load("Title");
+        Play("Play", "");
+        Assert.Equal("Cookie : 0", Score());
     }
 
     [Theory]
