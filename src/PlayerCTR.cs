@@ -5,7 +5,7 @@ public class PlayerCTR : MonoBehaviour
     Rigidbody2D rigid;
     Transform trans;
     Animator ani;
-    int isGround=0;
+    int jumpCount=0;
     public float moveSpeed;
     public float jumpForce;
 
@@ -30,13 +30,13 @@ public class PlayerCTR : MonoBehaviour
         if(Input.GetKey(KeyCode.LeftArrow)){
             trans.Translate(new Vector2(-1*moveSpeed,0)*Time.deltaTime);
         }
-        // isGround counts jumps since landing; values 0 and 1 pass, allowing a double jump.
-        if(Input.GetKeyDown(KeyCode.Space)&&isGround<=1){
+        // jumpCount counts jumps since landing; values 0 and 1 pass, allowing a double jump.
+        if(Input.GetKeyDown(KeyCode.Space)&&jumpCount<=1){
             gameObject.GetComponent<AudioSource>().Play();
             // An impulse adds to the current velocity, so a second jump while falling is weaker.
             rigid.AddForce(new Vector2(0,1*jumpForce),ForceMode2D.Impulse);
             ani.SetBool("Jump",true);
-            isGround++;
+            jumpCount++;
         }
     }
     /// <summary>
@@ -49,7 +49,7 @@ public class PlayerCTR : MonoBehaviour
     void OnCollisionEnter2D(Collision2D collision) {
         if(collision.gameObject.tag =="Ground"){
             // Any Ground contact resets the jump count, including side hits.
-            isGround=0;
+            jumpCount=0;
             ani.SetBool("Jump",false);
         }
         if(collision.gameObject.tag =="Dead"){
